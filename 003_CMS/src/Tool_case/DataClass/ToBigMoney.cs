@@ -149,6 +149,7 @@ namespace Tool_case.DataClass
             BigMoneyStr = BigMoneyStr.Replace("亿零万零元", "亿元");
             BigMoneyStr = BigMoneyStr.Replace("零亿零万", "亿");
             BigMoneyStr = BigMoneyStr.Replace("零万零元", "万元");
+            BigMoneyStr = BigMoneyStr.Replace("亿零万", "亿零");
             BigMoneyStr = BigMoneyStr.Replace("零亿", "亿");
             BigMoneyStr = BigMoneyStr.Replace("零万", "万");
             BigMoneyStr = BigMoneyStr.Replace("零元", "元");
