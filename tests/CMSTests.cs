@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using CMS;
 using CMS.DataClass;
 using ETLock;
@@ -65,9 +66,14 @@ public class CMSTests
     }
 
     [Fact]
-    public void GetcomThrowsOnMalformedSql()
+    public void GetcomThrowsOnMalformedSqlAndClosesItsConnection()
     {
-        Assert.ThrowsAny<Exception>(() => new data().getcom("INSERT INTO"));
+        for (int i = 0; i < 3; i++)
+        {
+            Assert.ThrowsAny<Exception>(() => new data().getcom("INSERT INTO"));
+        }
+        // A closed connection goes back to the pool, which holds at most one handle on the file.
+        Assert.True(new DirectoryInfo("/proc/self/fd").GetFileSystemInfos().Count(f => f.LinkTarget?.EndsWith("batt.dll") == true) <= 1);
     }
 
     [Fact]

@@ -32,10 +32,16 @@ namespace CMS.DataClass
 			System.Data.OleDb.OleDbConnection objcon=data.getcon();
 			objcon.Open();
 			System.Data.OleDb.OleDbCommand objcom=new System.Data.OleDb.OleDbCommand(m_str_sql,objcon);	
-			objcom.ExecuteNonQuery();
-			objcom.Dispose();
-			objcon.Close();
-			objcon.Dispose();
+			try
+			{
+				objcom.ExecuteNonQuery();
+			}
+			finally
+			{
+				objcom.Dispose();
+				objcon.Close();
+				objcon.Dispose();
+			}
 		}
 		/// <summary>
 		/// 返回结果操作，比如Select
