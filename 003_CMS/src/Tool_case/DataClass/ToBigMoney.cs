@@ -86,10 +86,8 @@ namespace Tool_case.DataClass
                         StringPart = StringPart + "角";
                         break;
                     case 3:
-                        StringPart = StringPart;
                         break;
                     case 4:
-                        StringPart = StringPart;
                         break;
                     case 5:
                         StringPart = StringPart + "拾";
@@ -128,7 +126,6 @@ namespace Tool_case.DataClass
                         StringPart = StringPart + "万";
                         break;
                     default:
-                        StringPart = StringPart;
                         break;
                 }
                 BigMoneyStr = StringPart + BigMoneyStr;
