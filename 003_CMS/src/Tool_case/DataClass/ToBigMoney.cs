@@ -4,7 +4,6 @@ namespace Tool_case.DataClass
     {
         public string MoneyToChinese(string LowerMoney)
         {
-            string functionReturnValue = null;
             bool IsNegative = false;///是否对负数进行了处理
             // Only a leading minus is handled here. It is stripped before parsing and added back
             // as 负 at the end. An empty or all-blank input throws here, and text double.Parse
@@ -14,7 +13,6 @@ namespace Tool_case.DataClass
                 LowerMoney = LowerMoney.Trim().Remove(0, 1);
                 IsNegative = true;
             }
-            string SignalMoney = null;
             string StringPart = null;
             string BigMoneyStr = null;
             int Cc = 0;
@@ -23,7 +21,7 @@ namespace Tool_case.DataClass
             LowerMoney = System.Math.Round(double.Parse(LowerMoney), 2).ToString();
             if (LowerMoney.IndexOf(".") > 0)
             {
-                if ((LowerMoney.IndexOf(".") == LowerMoney.Length - 2))
+                if (LowerMoney.IndexOf(".") == LowerMoney.Length - 2)
                 {
                     LowerMoney = LowerMoney + "0";
                 }
@@ -33,15 +31,14 @@ namespace Tool_case.DataClass
             {
                 LowerMoney = LowerMoney + ".00";
             }
-            SignalMoney = LowerMoney;
             Cc = 1;
             BigMoneyStr = "";
             // Cc counts positions from the right. Position 1 is fen, 2 is jiao, and 3 is the
             // point, which becomes 元. Position 4 is the units digit with no suffix, and position 5
             // onward take 拾, 佰, 仟, 万 and so on.
-            while (Cc <= SignalMoney.Length)
+            while (Cc <= LowerMoney.Length)
             {
-                switch (SignalMoney.Substring(SignalMoney.Length - Cc, 1))
+                switch (LowerMoney.Substring(LowerMoney.Length - Cc, 1))
                 {
                     case ".":
                         StringPart = "元";
@@ -175,15 +172,14 @@ namespace Tool_case.DataClass
             {
                 BigMoneyStr = "零元整";
             }
-            functionReturnValue = BigMoneyStr;
             // 负 is added only after all replacements, so none of the patterns above ever see it.
             if (IsNegative)
             {
-                return "负" + functionReturnValue;
+                return "负" + BigMoneyStr;
             }
             else
             {
-                return functionReturnValue;
+                return BigMoneyStr;
             }
         }
     }
