@@ -15,7 +15,7 @@ namespace Tool_case.DataClass
             }
             string StringPart = null;
             string BigMoneyStr = null;
-            int Cc = 0;
+            int Position = 0;
             // Rounding to cents and padding to two decimals means the loop always sees exactly two
             // digits after the point. For example, "12.5" becomes "12.50" and "7" becomes "7.00".
             LowerMoney = System.Math.Round(double.Parse(LowerMoney), 2).ToString();
@@ -31,14 +31,14 @@ namespace Tool_case.DataClass
             {
                 LowerMoney = LowerMoney + ".00";
             }
-            Cc = 1;
+            Position = 1;
             BigMoneyStr = "";
-            // Cc counts positions from the right. Position 1 is fen, 2 is jiao, and 3 is the
+            // Position counts from the right. Position 1 is fen, 2 is jiao, and 3 is the
             // point, which becomes 元. Position 4 is the units digit with no suffix, and position 5
             // onward take 拾, 佰, 仟, 万 and so on.
-            while (Cc <= LowerMoney.Length)
+            while (Position <= LowerMoney.Length)
             {
-                switch (LowerMoney.Substring(LowerMoney.Length - Cc, 1))
+                switch (LowerMoney.Substring(LowerMoney.Length - Position, 1))
                 {
                     case ".":
                         StringPart = "元";
@@ -74,7 +74,7 @@ namespace Tool_case.DataClass
                         StringPart = "玖";
                         break;
                 }
-                switch (Cc)
+                switch (Position)
                 {
                     case 1:
                         StringPart = StringPart + "分";
@@ -126,7 +126,7 @@ namespace Tool_case.DataClass
                         break;
                 }
                 BigMoneyStr = StringPart + BigMoneyStr;
-                Cc = Cc + 1;
+                Position = Position + 1;
             }
             // The order of these replacements matters. Zero digits lose their unit first, then
             // runs of 零 collapse, and only then are the 亿/万/元 boundaries tidied. For example,
